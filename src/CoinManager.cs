@@ -21,7 +21,7 @@ public class CoinManager : MonoBehaviour
 
     private void Update()
     {
-        Upgrade = ShopManager.upgrade;
+        Upgrade = ShopManagerSurv.upgrade;
         text.text = "coin: " + coin;
         // The balance is written to PlayerPrefs every frame, so any change to coin is saved
         // without an explicit save call.
