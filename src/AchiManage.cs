@@ -14,15 +14,17 @@ public class AchiManage : MonoBehaviour
 	void Start ()
     {
         Share.onClick.AddListener(Condividi);
-        Share.onClick.AddListener(CommentaGame);
+        Commenta.onClick.AddListener(CommentaGame);
     }
 
     void Condividi()
     {
+        PlayerPrefs.SetInt("share", 1);
     }
 
     void CommentaGame()
     {
+        PlayerPrefs.SetInt("commentato", 1);
     }
 	// Update is called once per frame
 	void Update ()

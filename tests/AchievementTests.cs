@@ -31,6 +31,29 @@ public class AchievementTests : SceneTest
     }
 
     [Fact]
+    public void ShareAndCommentaEachGrantTheirOwnAchievementOnce()
+    {
+        Scene();
+        Engine.Frame(0.02f);
+
+        achi.Share.onClick.Invoke();
+        Engine.Frame(0.02f);
+        Assert.Equal(100, CoinManager.coin);
+        Assert.True(achi.ok[12].activeSelf);
+        Assert.False(achi.ok[3].activeSelf);
+
+        achi.Commenta.onClick.Invoke();
+        Engine.Frame(0.02f);
+        Assert.Equal(200, CoinManager.coin);
+        Assert.True(achi.ok[3].activeSelf);
+
+        achi.Share.onClick.Invoke();
+        achi.Commenta.onClick.Invoke();
+        Engine.Frame(0.02f);
+        Assert.Equal(200, CoinManager.coin);
+    }
+
+    [Fact]
     public void BackHidesTheAchievementsScreen()
     {
         Achievements screen = Add<Achievements>();
