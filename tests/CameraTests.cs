@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -25,28 +26,18 @@ public class CameraTests : SceneTest
     [Fact]
     public void ChangeSwitchesToFirstPersonAndBack()
     {
-        ChangeCamera change = Add<ChangeCamera>();
-        change.Change = Add<Button>();
-        change.CameraNorm = new GameObject("norm");
-        change.CameraFPS = new GameObject("fps");
-        change.wall = Objects(1, false)[0];
-        Engine.Frame(0.02f);
-
-        change.Change.onClick.Invoke();
-        Assert.True(ChangeCamera.ONFps);
-        Assert.False(change.CameraNorm.activeSelf);
-        Assert.True(change.CameraFPS.activeSelf && change.wall.activeSelf);
-
-        change.Change.onClick.Invoke();
-        Assert.False(ChangeCamera.ONFps);
-        Assert.True(change.CameraNorm.activeSelf);
-        Assert.False(change.CameraFPS.activeSelf);
+        Switches(Add<ChangeCamera>(), () => ChangeCamera.ONFps);
     }
 
     [Fact]
     public void InfernoChangeSwitchesToFirstPersonAndBack()
     {
-        ChangeCameraInferno change = Add<ChangeCameraInferno>();
+        Switches(Add<ChangeCameraInferno>(), () => ChangeCameraInferno.ONFps);
+    }
+
+    // Both switches have the same fields, each with its own ONFps.
+    void Switches(dynamic change, Func<bool> onFps)
+    {
         change.Change = Add<Button>();
         change.CameraNorm = new GameObject("norm");
         change.CameraFPS = new GameObject("fps");
@@ -54,12 +45,12 @@ public class CameraTests : SceneTest
         Engine.Frame(0.02f);
 
         change.Change.onClick.Invoke();
-        Assert.True(ChangeCameraInferno.ONFps);
+        Assert.True(onFps());
         Assert.False(change.CameraNorm.activeSelf);
         Assert.True(change.CameraFPS.activeSelf && change.wall.activeSelf);
 
         change.Change.onClick.Invoke();
-        Assert.False(ChangeCameraInferno.ONFps);
+        Assert.False(onFps());
         Assert.True(change.CameraNorm.activeSelf);
         Assert.False(change.CameraFPS.activeSelf);
     }

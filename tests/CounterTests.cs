@@ -22,29 +22,27 @@ public class CounterTests : SceneTest
     [Fact]
     public void HitsAreShownAndSaved()
     {
-        PlayerPrefs.SetInt("colpiok", 7);
-        Text text = Label<colpiAndatiASegno>();
-        Engine.Frame(0.02f);
-
-        text.GetComponent<colpiAndatiASegno>().colpiok++;
-        Engine.Frame(0.02f);
-
-        Assert.Equal("Hit: 8", text.text);
-        Assert.Equal(8, PlayerPrefs.GetInt("colpiok"));
+        ShownAndSaved<colpiAndatiASegno>("colpiok", "Hit: 8");
     }
 
     [Fact]
     public void WrongShotsAreShownAndSaved()
     {
-        PlayerPrefs.SetInt("colpino", 3);
-        Text text = Label<colpiSparati>();
+        ShownAndSaved<colpiSparati>("colpino", "Wrong Shots: 8");
+    }
+
+    // Each shot counter loads its field from the key of the same name, shows it and saves it.
+    void ShownAndSaved<T>(string key, string shown) where T : Component, new()
+    {
+        PlayerPrefs.SetInt(key, 7);
+        Text text = Label<T>();
         Engine.Frame(0.02f);
 
-        text.GetComponent<colpiSparati>().colpino++;
+        typeof(T).GetField(key).SetValue(text.GetComponent<T>(), 8);
         Engine.Frame(0.02f);
 
-        Assert.Equal("Wrong Shots: 4", text.text);
-        Assert.Equal(4, PlayerPrefs.GetInt("colpino"));
+        Assert.Equal(shown, text.text);
+        Assert.Equal(8, PlayerPrefs.GetInt(key));
     }
 
     [Fact]

@@ -24,6 +24,7 @@ namespace UnityEngine
 
         public string tag;
         public bool activeSelf { get; private set; } = true;
+        // No parenting here: the same as activeSelf.
         public bool activeInHierarchy => activeSelf;
         public Transform transform { get; }
         public GameObject gameObject => this;
