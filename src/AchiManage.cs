@@ -3,7 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Grants coins once per achievement when saved statistics reach a goal. ok needs at least 16
-/// markers, indices 0 to 15. A marker's active state is the only record of a grant in this script.
+/// markers, indices 0 to 15. A grant is saved under "achi" and the marker's index, and Start turns
+/// the saved markers on again, so a new scene load does not pay it twice.
 /// </summary>
 public class AchiManage : MonoBehaviour
 {
@@ -15,6 +16,13 @@ public class AchiManage : MonoBehaviour
     {
         Share.onClick.AddListener(Condividi);
         Commenta.onClick.AddListener(CommentaGame);
+        for (int i = 0; i < 16; i++)
+        {
+            if (PlayerPrefs.GetInt("achi" + i) == 1)
+            {
+                ok[i].gameObject.SetActive(true);
+            }
+        }
     }
 
     void Condividi()
@@ -115,6 +123,13 @@ public class AchiManage : MonoBehaviour
         {
             CoinManager.coin += 2000;
             ok[15].gameObject.SetActive(true);
+        }
+        for (int i = 0; i < 16; i++)
+        {
+            if (ok[i].gameObject.activeSelf)
+            {
+                PlayerPrefs.SetInt("achi" + i, 1);
+            }
         }
     }
 }

@@ -12,10 +12,9 @@ public class DamageGranata : MonoBehaviour
     bool enemyInRange;
     public GameObject Esplosione;
     /// <summary>
-    /// Static, so it is shared by every grenade. One grenade's explosion can set it while another
-    /// grenade in range consumes it, and each new grenade clears it in Awake.
+    /// Set by this grenade's own explosion, so only this grenade deals its damage.
     /// </summary>
-    public static bool distruggi;
+    public bool distruggi;
     GameObject player;
 
     void Awake () {

@@ -187,10 +187,9 @@ public class ShopManagerSurv : MonoBehaviour
     {
         if(CoinManager.coin >= 100)
         {
-            // The 100 coins are taken before the alive check, and the heal applies only while
-            // health is above zero.
-            CoinManager.coin = CoinManager.coin - 100;
+            // The heal, and its 100 coins, apply only while health is above zero.
             if (playerHealth.currentHealth>0) {
+                CoinManager.coin = CoinManager.coin - 100;
                 curaint = 1;
                 playerHealth.curatotale();
             }

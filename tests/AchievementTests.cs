@@ -28,6 +28,14 @@ public class AchievementTests : SceneTest
         Assert.Equal(150, PlayerPrefs.GetInt("currencyPref"));
         Assert.True(achi.ok[0].activeSelf);
         Assert.False(achi.ok[10].activeSelf);
+
+        // The scene is loaded again, its markers off: the grant is not paid twice.
+        Engine.Reset();
+        Scene();
+        Engine.Frame(0.02f);
+        Engine.Frame(0.02f);
+        Assert.Equal(150, PlayerPrefs.GetInt("currencyPref"));
+        Assert.True(achi.ok[0].activeSelf);
     }
 
     [Fact]

@@ -5,6 +5,7 @@ public class GrenadeTests : SceneTest
 {
     PlayerHealth health;
     DamageGranata grenade;
+    Collider playerCollider;
 
     // A grenade at the player's feet; Frame(1) wakes it, so it explodes at 3.9 s.
     void Scene()
@@ -15,7 +16,8 @@ public class GrenadeTests : SceneTest
         grenade.Esplosione = Objects(1, false)[0];
         grenade.Esplosione.tag = "esplosione";
         Engine.Frame(1);
-        grenade.gameObject.SendMessage("OnTriggerEnter", player.AddComponent<Collider>());
+        playerCollider = player.AddComponent<Collider>();
+        grenade.gameObject.SendMessage("OnTriggerEnter", playerCollider);
     }
 
     [Fact]
@@ -46,5 +48,24 @@ public class GrenadeTests : SceneTest
 
         Assert.NotNull(GameObject.FindGameObjectWithTag("esplosione"));
         Assert.Equal(100, health.currentHealth);
+    }
+
+    [Fact]
+    public void OnlyTheGrenadeThatExplodesHurtsThePlayerEvenAsAnotherSpawns()
+    {
+        Scene();
+        grenade.gameObject.SendMessage("OnTriggerExit", playerCollider);
+        DamageGranata second = Add<DamageGranata>("granata2");
+        second.Esplosione = grenade.Esplosione;
+        Engine.Frame(1);
+        second.gameObject.SendMessage("OnTriggerEnter", playerCollider);
+        Engine.Frame(2);
+        Engine.Frame(0.02f);
+        Assert.Equal(100, health.currentHealth);
+
+        Engine.Frame(0.9f);
+        Add<DamageGranata>("granata3").Esplosione = grenade.Esplosione;
+        Engine.Frame(0.02f);
+        Assert.Equal(50, health.currentHealth);
     }
 }

@@ -93,13 +93,13 @@ public class ShopTests : SceneTest
     }
 
     [Fact]
-    public void FullHealCostsButDoesNotReviveADeadPlayer()
+    public void FullHealNeitherRevivesNorChargesADeadPlayer()
     {
         Scene(100);
         health.TakeDamage(100);
         shop.fullHealth.onClick.Invoke();
         Assert.Equal(0, health.currentHealth);
-        Assert.Equal(0, CoinManager.coin);
+        Assert.Equal(100, CoinManager.coin);
     }
 
     [Fact]
