@@ -22,8 +22,8 @@ public class ChangeChar: MonoBehaviour
     char7, char8, char9, char10, char11, char12;
 
     /// <summary>
-    /// Each button is wired to the handler with the same number in Start, so btnK selects skin K -
-    /// 1.
+    /// Each button is wired to the handler with the same number in Start, so btnK selects skin
+    /// K - 1.
     /// </summary>
     public Button btn1, btn2, btn3, btn4, btn5, btn6, btn7, btn8, btn9, btn10, btn11, btn12;
 
